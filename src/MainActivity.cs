@@ -39,8 +39,7 @@ namespace renvatra
 		{
 			base.OnCreate(savedInstanceState);
 
-			Intent intent = Intent;
-			Android.Net.Uri uri = intent.Data;
+			Android.Net.Uri uri = Intent.Data;
 		
 
 			Adjust.AppWillOpenUrl(uri, this);
@@ -62,8 +61,7 @@ namespace renvatra
 			GpsAdid = getstring("GPSADDID");
 			if (GpsAdid == "" || GpsAdid == null)
 			{
-				GetAAIDTask getaaidtask = new GetAAIDTask(this);
-				getaaidtask.Execute();
+				new GetAAIDTask(this).Execute();
 			}
 
 			gotonext();
